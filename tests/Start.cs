@@ -55,6 +55,11 @@ static class Start
 		return string.Format("mouse {0} {1}\ndown {4}\nmouse {2} {3}\nup {4}", 108 + x, 131 + y, 108 + x + dx, 131 + y + dy, button);
 	}
 
+	public static string Type(int x, int y, string text)
+	{
+		return string.Format("mouse {0} {1}\ntype {2}", 108 + x, 131 + y, text);
+	}
+
 	public static string Next(int demos)
 	{
 		return string.Join("\n", Enumerable.Repeat(Click(100, 130), demos));
