@@ -82,8 +82,8 @@ if(Demo == 1)
 		
 		GUI.Label(new Rect(47,85,310,261),"Now at demo : "+ Demo);
 
-		Rect TempRect0 = new Rect (0, 0, Screen.width, 31);
-if(TempRect0.Contains(Event.current.mousePosition)){
+		Rect TopBarRect = new Rect (0, 0, Screen.width, 31);
+if(TopBarRect.Contains(Event.current.mousePosition)){
 			if(Event.current.type == EventType.MouseDown && Event.current.button == 0)
 				Window.GrabStart();
 			if((Event.current.type == EventType.MouseUp && Event.current.button == 0) || Window.MoveWindow && !Input.GetKey(KeyCode.Mouse0))
