@@ -9,17 +9,17 @@ public class Tutorial_Example : MonoBehaviour
         Window.SetMinHeight(50);
         Window.SetMaxHeight(800);
 
-        TempString2[0] = "100";
-        TempString2[1] = "1300";
-        TempString2[2] = "50";
-        TempString2[3] = "800";
+        LimitText[0] = "100";
+        LimitText[1] = "1300";
+        LimitText[2] = "50";
+        LimitText[3] = "800";
     }
 
     [HideInInspector]
-    string[] TempString = new string[]{ "0", "0", "1000", "800" };
+    string[] RectText = new string[]{ "0", "0", "1000", "800" };
 
     [HideInInspector]
-    string[] TempString2 = new string[4];
+    string[] LimitText = new string[4];
 
     void Update()
     {
@@ -142,22 +142,22 @@ public class Tutorial_Example : MonoBehaviour
     void OnGUI()
     {
         GUI.Label(new Rect(3,10,950,50), "LEFT :");
-        TempString[0] = GUI.TextField(new Rect(45,10,35,20), System.Text.RegularExpressions.Regex.Replace(TempString[0], "[^0-9]", ""), 4);
+        RectText[0] = GUI.TextField(new Rect(45,10,35,20), System.Text.RegularExpressions.Regex.Replace(RectText[0], "[^0-9]", ""), 4);
 
         GUI.Label(new Rect(3,35,50,50), "TOP :");
-        TempString[1] = GUI.TextField(new Rect(45,35,35,20), System.Text.RegularExpressions.Regex.Replace(TempString[1], "[^0-9]", ""), 4);
+        RectText[1] = GUI.TextField(new Rect(45,35,35,20), System.Text.RegularExpressions.Regex.Replace(RectText[1], "[^0-9]", ""), 4);
 
         GUI.Label(new Rect(3,60,50,50), "Width :");
-        TempString[2] = GUI.TextField(new Rect(45,60,35,20), System.Text.RegularExpressions.Regex.Replace(TempString[2], "[^0-9]", ""), 4);
+        RectText[2] = GUI.TextField(new Rect(45,60,35,20), System.Text.RegularExpressions.Regex.Replace(RectText[2], "[^0-9]", ""), 4);
 
         GUI.Label(new Rect(3,85,50,50), "Height :");
-        TempString[3] = GUI.TextField(new Rect(45,85,35,20), System.Text.RegularExpressions.Regex.Replace(TempString[3], "[^0-9]", ""), 4);
+        RectText[3] = GUI.TextField(new Rect(45,85,35,20), System.Text.RegularExpressions.Regex.Replace(RectText[3], "[^0-9]", ""), 4);
 
         if (GUI.Button(new Rect(5,110,80,40),"Set"))
         {
-            if (TempString[0] != "" && TempString[1] != "" && TempString[2] != "" && TempString[3] != "")
+            if (RectText[0] != "" && RectText[1] != "" && RectText[2] != "" && RectText[3] != "")
             {
-                Window.SetRect(new Rect(int.Parse(TempString[0]), int.Parse(TempString[1]), int.Parse(TempString[2]),int.Parse(TempString[3])));
+                Window.SetRect(new Rect(int.Parse(RectText[0]), int.Parse(RectText[1]), int.Parse(RectText[2]),int.Parse(RectText[3])));
             }
             else
             {
@@ -166,25 +166,25 @@ public class Tutorial_Example : MonoBehaviour
         }
 
         GUI.Label(new Rect(Screen.width - 130,10,110,50), "Min Width :");
-        TempString2[0] = GUI.TextField(new Rect(Screen.width - 45,10,35,20), System.Text.RegularExpressions.Regex.Replace(TempString2[0], "[^0-9]", ""), 4);
+        LimitText[0] = GUI.TextField(new Rect(Screen.width - 45,10,35,20), System.Text.RegularExpressions.Regex.Replace(LimitText[0], "[^0-9]", ""), 4);
 
         GUI.Label(new Rect(Screen.width - 130,35,110,50), "Max Width :");
-        TempString2[1] = GUI.TextField(new Rect(Screen.width - 45,35,35,20), System.Text.RegularExpressions.Regex.Replace(TempString2[1], "[^0-9]", ""), 4);
+        LimitText[1] = GUI.TextField(new Rect(Screen.width - 45,35,35,20), System.Text.RegularExpressions.Regex.Replace(LimitText[1], "[^0-9]", ""), 4);
 
         GUI.Label(new Rect(Screen.width - 130,60,110,50), "Min Height :");
-        TempString2[2] = GUI.TextField(new Rect(Screen.width - 45,60,35,20), System.Text.RegularExpressions.Regex.Replace(TempString2[2], "[^0-9]", ""), 4);
+        LimitText[2] = GUI.TextField(new Rect(Screen.width - 45,60,35,20), System.Text.RegularExpressions.Regex.Replace(LimitText[2], "[^0-9]", ""), 4);
 
         GUI.Label(new Rect(Screen.width - 130,85,110,50), "Max Height :");
-        TempString2[3] = GUI.TextField(new Rect(Screen.width - 45,85,35,20), System.Text.RegularExpressions.Regex.Replace(TempString2[3], "[^0-9]", ""), 4);
+        LimitText[3] = GUI.TextField(new Rect(Screen.width - 45,85,35,20), System.Text.RegularExpressions.Regex.Replace(LimitText[3], "[^0-9]", ""), 4);
 
         if (GUI.Button(new Rect(Screen.width - 110,110,80,40),"Set"))
         {
-            if (TempString2[0] != "" && TempString2[1] != "" && TempString2[2] != "" && TempString2[3] != "")
+            if (LimitText[0] != "" && LimitText[1] != "" && LimitText[2] != "" && LimitText[3] != "")
             {
-                Window.SetMinWidth(int.Parse(TempString2[0]));
-                Window.SetMaxWidth(int.Parse(TempString2[1]));
-                Window.SetMinHeight(int.Parse(TempString2[2]));
-                Window.SetMaxHeight(int.Parse(TempString2[3]));
+                Window.SetMinWidth(int.Parse(LimitText[0]));
+                Window.SetMaxWidth(int.Parse(LimitText[1]));
+                Window.SetMinHeight(int.Parse(LimitText[2]));
+                Window.SetMaxHeight(int.Parse(LimitText[3]));
             }
             else
             {
